@@ -105,11 +105,10 @@ public class topBtn : MonoBehaviour
 				int arrayLength = accessory.Length;
 				for (; index < arrayLength; index++)
 				{
-					// Unlike the other cases, "top4" clears every entry and then shows Shirt_4, so
-					// pressing it again never takes the shirt off.
-					accessory[index].SetActive(false);
 					if (accessory[index].name == "Shirt_4")
-						accessory[index].SetActive(true);
+						accessory[index].SetActive(!accessory[index].activeInHierarchy);
+					else
+						accessory[index].SetActive(false);
 				}
 				break;
 			case "top5":
