@@ -13,16 +13,14 @@ public static class Scenes {
 		Console.WriteLine("loaded " + scene);
 		switch (scene) {
 		case "preloaderMenu":
-			Camera();
-			Make("preloader").AddComponent<preloader>();
-			Make("BGsound").AddComponent<BGsound>();
-			break;
-		case "MainMenu":
-			MainMenu();
-			break;
 		case "preloaderBuildHouse":
 			Camera();
 			Make("preloader").AddComponent<preloader>();
+			if (scene == "preloaderMenu")
+				Make("BGsound").AddComponent<BGsound>();
+			break;
+		case "MainMenu":
+			MainMenu();
 			break;
 		case "buildingHouse":
 			BuildingHouse();

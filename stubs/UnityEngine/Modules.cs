@@ -9,10 +9,7 @@ namespace UnityEngine {
 	public sealed class Camera : Component {
 
 		public static Camera main {
-			get {
-				GameObject camera = Engine.objects.FirstOrDefault(o => o.Active && o.tag == "MainCamera" && o.GetComponent<Camera>() != null);
-				return camera == null ? null : camera.GetComponent<Camera>();
-			}
+			get { return Engine.objects.Where(o => o.Active && o.tag == "MainCamera").Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null); }
 		}
 
 		public Vector3 ScreenToWorldPoint(Vector3 p) {
