@@ -52,6 +52,6 @@ namespace UnityEngine {
 	}
 
 	public enum KeyCode {
-		None, Escape, Space, Return
+		None, Escape, Space
 	}
 }
