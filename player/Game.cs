@@ -36,24 +36,17 @@ public static class Game {
 		float x = 0, y = 0;
 		switch (words[0]) {
 		case "click":
-			if (target == null)
-				return NoObject(words);
-			Engine.pointer = Camera.main.WorldToScreenPoint(target.transform.position);
-			Engine.Press(target);
-			Engine.Frame();
-			Engine.Release();
-			Engine.Frame();
-			return null;
 		case "drag":
 			if (target == null)
 				return NoObject(words);
-			if (words.Length != 4 || !Number(words[2], out x) || !Number(words[3], out y))
+			bool drag = words[0] == "drag";
+			if (drag && (words.Length != 4 || !Number(words[2], out x) || !Number(words[3], out y)))
 				return "drag takes NAME X Y, the screen point to drag to";
 			Vector3 from = Camera.main.WorldToScreenPoint(target.transform.position);
 			Engine.pointer = from;
 			Engine.Press(target);
 			Engine.Frame();
-			for (int i = 1; i <= DragFrames; i++) {
+			for (int i = 1; drag && i <= DragFrames; i++) {
 				Engine.pointer = new Vector3(from.x + (x - from.x) * i / DragFrames, from.y + (y - from.y) * i / DragFrames);
 				Engine.Frame();
 			}
