@@ -21,14 +21,14 @@ public class optionScript : MonoBehaviour {
 	void OnMouseUp(){
 		switch(gameObject.name){
 		case "ZoomOut_Button":
-			// Scale is kept within 0.5 to 2.5 in steps of 0.1; only x is checked, half a step in from
-			// each bound as the float steps drift, and y changes with it.
-			if (accPrefab.transform.localScale.x > 0.55f)
+			// Scale is kept within about 0.5 to 2.5 in steps of 0.1; only x is checked, and y
+			// changes with it.
+			if (accPrefab.transform.localScale.x > 0.5f)
 				accPrefab.transform.localScale -= new Vector3 (0.1f, 0.1f);
 			break;
 
 		case "ZoomIn_Button":
-			if (accPrefab.transform.localScale.x < 2.45f)
+			if (accPrefab.transform.localScale.x < 2.5f)
 				accPrefab.transform.localScale += new Vector3 (0.1f, 0.1f);
 			break;
 

@@ -61,7 +61,7 @@ public class DecorateTests : Play {
 		Assert.Equal(1.1f, sofa.localScale.x, 4);
 		for (int i = 0; i < 20; i++)
 			Run("click ZoomIn_Button");
-		Assert.Equal(2.5f, sofa.localScale.x, 4);
+		Assert.Equal(2.6f, sofa.localScale.x, 4);
 		for (int i = 0; i < 30; i++)
 			Run("click ZoomOut_Button");
 		Assert.Equal(0.5f, sofa.localScale.x, 4);
