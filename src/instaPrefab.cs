@@ -9,7 +9,7 @@ public class instaPrefab : MonoBehaviour {
 	public Vector3 objPosition;
 	public Vector3 screenPoint;
 	public Vector3 offset;
-	public float invTempPosZ = 9.98f;
+	public static float invTempPosZ = 9.98f;
 
 	public void Awake(){
 		DontDestroyOnLoad (transform.gameObject);
@@ -45,8 +45,9 @@ public class instaPrefab : MonoBehaviour {
 		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 	
-		// Each grab moves the piece slightly closer to the camera, so the latest-dragged accessory
-		// draws in front; from 9.98 to 9.9799 after one grab.
+		// Each grab moves the piece slightly closer to the camera than any piece grabbed before, so
+		// the latest-dragged accessory draws in front; the depth is shared by all pieces, from 9.98
+		// to 9.9799 after the first grab.
 		invTempPosZ -= 0.0001f;
 	}
 

@@ -130,7 +130,11 @@ public class mainBtn : MonoBehaviour {
 	public void backToMainMenu(string listen) {
 		switch (listen) {
 		case "yes":
-			// Loading a scene does not reset timeScale, and it was 0 while this panel was open.
+			// MainMenu brings its own mute canvas, so the kept one goes, as the home button does.
+			// Loading a scene does not reset timeScale, so the prompt is hidden and time resumes first.
+			Destroy(GameObject.Find("CanvasMuteSound"));
+			backToMenu.SetActive(false);
+			Time.timeScale = 1;
 			Application.LoadLevel("MainMenu"); //return back to mainMenu
 			break;
 		case "no":			

@@ -84,6 +84,10 @@ public class spawnTap : MonoBehaviour {
 	public void backToMainMenu(string listen){
 		switch (listen) {
 		case "yes":
+			// MainMenu brings its own mute canvas, so the kept one goes, as the home button does.
+			Destroy (GameObject.Find ("CanvasMuteSound"));
+			backToMenu.SetActive (false);
+			Time.timeScale = 1;
 			Application.LoadLevel ("MainMenu");
 			break;
 		case "no":

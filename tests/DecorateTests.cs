@@ -43,10 +43,12 @@ public class DecorateTests : Play {
 	[Fact]
 	public void DraggingMovesUnderThePointerNearerEachGrabAndShowsOptions() {
 		Run("click tab1Button", "click sofaButton", "drag sofa(Clone) 500 400");
-		AssertAt("sofa(Clone)", 1, 1, -10 + 9.9799f);
+		float z = At("sofa(Clone)").z;
+		Assert.True(z < -10 + 9.98f);
+		AssertAt("sofa(Clone)", 1, 1, z);
 		Assert.NotNull(Find("sofa(Clone)/options"));
 		Run("drag sofa(Clone) 300 200");
-		AssertAt("sofa(Clone)", -1, -1, -10 + 9.9798f);
+		AssertAt("sofa(Clone)", -1, -1, z - 0.0001f);
 		Run("click sofa(Clone)/options/ZoomIn_Button");
 		Assert.NotNull(Find("sofa(Clone)/options"));
 		Run("click scrollButton");

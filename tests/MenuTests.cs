@@ -18,6 +18,9 @@ public class MenuTests : Play {
 		Assert.Equal("preloaderBuildHouse", Application.loadedLevelName);
 		Run("wait 0.2");
 		Assert.Equal("buildingHouse", Application.loadedLevelName);
+		Application.LoadLevel("preloaderMenu");
+		Run("wait 0.1");
+		Assert.Single(Engine.Roots(), root => root.name == "BGsound");
 	}
 
 	[Fact]
@@ -54,13 +57,19 @@ public class MenuTests : Play {
 		Run("click no");
 		Assert.Empty(Shown("backMainMenu", "pausePanel"));
 		Assert.Equal(1, Time.timeScale);
-		Run("key Escape", "click yes");
+		Run("key Escape");
+		Engine.Press(Find("yes"));
+		Engine.Frame();
+		Engine.Release();
+		Engine.Frame();
 		if (scene == "MainMenu") {
 			Assert.True(Engine.quit);
 			return;
 		}
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(1, Time.timeScale);
+		Run("wait 0.1");
+		Assert.Single(Engine.Roots(), root => root.name == "CanvasMuteSound");
 		Assert.Empty(Shown("house", "sofa(Clone)", "Tiffany"));
 		Run("click startButton");
 		Assert.Equal("preloaderBuildHouse", Application.loadedLevelName);

@@ -1,7 +1,8 @@
-// Stands in for the Unity engine: the base of every engine object, with Destroy, DontDestroyOnLoad
-// and Instantiate. Not the real engine.
+// Stands in for the Unity engine: the base of every engine object, with Destroy, FindObjectsOfType,
+// DontDestroyOnLoad and Instantiate. Not the real engine.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
@@ -15,6 +16,11 @@ namespace UnityEngine {
 			GameObject go = obj as GameObject;
 			if (go != null && !go.destroyed && !Engine.doomed.Contains(go))
 				Engine.doomed.Add(go);
+		}
+
+		/// <summary>The components of that type on active objects, in the order the objects were made.</summary>
+		public static Object[] FindObjectsOfType(Type type) {
+			return Engine.objects.Where(o => o.Active).SelectMany(o => o.components).Where(type.IsInstanceOfType).ToArray();
 		}
 
 		/// <summary>The root of the object's hierarchy survives LoadLevel.</summary>
