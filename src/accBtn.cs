@@ -17,7 +17,7 @@ public class accBtn : MonoBehaviour {
 	public GameObject[] hairpinsAcc;
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 
 		accTiffanyScript = GetComponent (typeof(accTiffany)) as accTiffany;
 
@@ -31,7 +31,7 @@ public class accBtn : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 	
 	}
 

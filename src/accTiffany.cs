@@ -43,7 +43,7 @@ public class accTiffany : MonoBehaviour {
 
 	public UnityEngine.UI.Image colorImage;
 
-	public new void Start()
+	public void Start()
 	{
 		// FindGameObjectsWithTag returns only active objects. Because of that, these lookups have
 		// to run before the loops below hide everything; otherwise items that are already hidden
@@ -112,7 +112,7 @@ public class accTiffany : MonoBehaviour {
 
 	}
 	
-	public new void Update () {
+	public void Update () {
 		
 	}
 	 

@@ -11,7 +11,7 @@ public class bottomBtn : MonoBehaviour {
 	public GameObject[] bottomAcc;
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 		
 		accTiffanyScript = GetComponent (typeof(accTiffany)) as accTiffany;		
 		
@@ -21,7 +21,7 @@ public class bottomBtn : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 	
 	}
 

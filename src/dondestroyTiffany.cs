@@ -15,7 +15,7 @@ public class dondestroyTiffany : MonoBehaviour {
 	public GameObject[] optPrefabBtn;
 
 	// Use this for initialization
-	public new void Start () {
+	public void Start () {
 
 		// On the main menu the object and its options tab are destroyed. In every other scene both
 		// persist across loads, so one instance carries over between scenes.
@@ -29,7 +29,7 @@ public class dondestroyTiffany : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	public new void Update () {
+	public void Update () {
 
 		// This check is repeated every frame so that a carried-over instance also goes away after
 		// the main menu loads.
